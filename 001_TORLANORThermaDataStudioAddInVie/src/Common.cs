@@ -33,11 +33,10 @@ namespace TORLANOR.ThermaDataStudio.AddInViews
         {
             //use bit convertor to obtain ARGB bytes
             byte[] buffer = System.BitConverter.GetBytes(value);
-                // GetBytes returns the long's eight bytes in machine byte order, and only the
-                // first four are used, as alpha, red, green and blue in that order. On a
-                // little-endian machine, 0x01020304 gives bytes 04,03,02,01, so A=4, R=3, G=2,
-                // B=1. The lowest byte becomes alpha and the upper four bytes are ignored.
-                return System.Windows.Media.Color.FromArgb(buffer[0], buffer[1], buffer[2], buffer[3]);
+                // GetBytes returns the long's eight bytes in little-endian order on the machines
+                // .NET Framework runs on, so a packed 0xAARRGGBB value gives bytes BB,GG,RR,AA,...
+                // Only the low four bytes are used; the upper four are ignored.
+                return System.Windows.Media.Color.FromArgb(buffer[3], buffer[2], buffer[1], buffer[0]);
 
  
         }
